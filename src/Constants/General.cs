@@ -1,5 +1,4 @@
 using System.Windows;
-using Microsoft.Practices.Composite.Events;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Constants
 {

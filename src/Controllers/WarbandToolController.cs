@@ -3,7 +3,7 @@ using System.Linq;
 using com.galvenex.WelnoVan.Infrastructure.Constants;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Composite.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Controllers
 {

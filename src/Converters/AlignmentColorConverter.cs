@@ -3,7 +3,7 @@ using System.Windows.Media;
 using System.Windows.Data;
 using com.galvenex.WelnoVan.Infrastructure.Utility;
 using com.galvenex.WelnoVan.Infrastructure.Attributes;
-using com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
+using static com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
 using System.Windows;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Converters

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Media.Imaging;
 using System.Windows.Data;
 using com.galvenex.WelnoVan.Infrastructure.Attributes;
-using com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
+using static com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
 using com.galvenex.WelnoVan.Infrastructure.Utility;
 using com.galvenex.WelnoVan.Infrastructure.Constants;
 using Microsoft.Practices.EnterpriseLibrary.Caching;

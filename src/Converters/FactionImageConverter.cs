@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Data;
-using com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
+using static com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
 using com.galvenex.WelnoVan.Infrastructure.Attributes;
 using com.galvenex.WelnoVan.Infrastructure.Utility;
 using com.galvenex.WelnoVan.Infrastructure.Constants;

@@ -5,7 +5,7 @@ using com.galvenex.WelnoVan.Infrastructure.Constants;
 using com.galvenex.WelnoVan.Infrastructure.Interfaces;
 using com.galvenex.WelnoVan.Infrastructure.Models;
 using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Converters
 {

@@ -5,7 +5,7 @@ using System.Windows.Data;
 using System.Windows.Media.Imaging;
 
 using com.galvenex.WelnoVan.Infrastructure.Constants;
-using com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
+using static com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
 using com.galvenex.WelnoVan.Infrastructure.Models;
 
 using Microsoft.Practices.EnterpriseLibrary.Caching;

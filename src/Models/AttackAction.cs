@@ -1,5 +1,5 @@
 using System;
-using com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
+using static com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
 using com.galvenex.WelnoVan.Infrastructure.Interfaces;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Models

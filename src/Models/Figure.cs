@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
+using static com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
 using com.galvenex.WelnoVan.Infrastructure.Utility;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Models

@@ -1,7 +1,7 @@
 using System;
 using com.galvenex.WelnoVan.Infrastructure.Constants;
 using com.galvenex.WelnoVan.Infrastructure.Attributes;
-using com.galvenex.WelnoVan.Infrastructure.Utilities;
+using com.galvenex.WelnoVan.Infrastructure.Utility;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Models
 {
@@ -68,5 +68,12 @@ namespace com.galvenex.WelnoVan.Infrastructure.Models
         Ascending = 1,
         [EnumExtendedDescription("desc", "Desc", Tag = "")]
         Descending = 2
+    }
+
+    /// <summary>
+    /// The filter and sort criteria handed to IFigureInfoService.
+    /// </summary>
+    public class FilterSortBundle
+    {
     }
 }

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
+using static com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Models
 {

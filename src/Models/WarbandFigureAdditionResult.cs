@@ -1,4 +1,4 @@
-using com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
+using static com.galvenex.WelnoVan.Infrastructure.Constants.Enums;
 
 namespace com.galvenex.WelnoVan.Infrastructure.Models {
     public class WarbandFigureAdditionResult {
