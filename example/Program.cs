@@ -36,12 +36,10 @@ static class Program
         var mainRegion = new Region { Name = RegionNames.MainRegion };
         regionManager.Regions.Add(mainRegion);
         var controller = new FigureController(regionManager, new UnityContainer());
-        var views = new List<object>();
-        Func<object, string> name = view => "view " + (views.IndexOf(view) + 1);
+        Func<object, string> name = view => "view " + (mainRegion.Views.ToList().IndexOf(view) + 1);
         foreach (var key in new[] { "AllFigures", "AllFigures", "MyCollection" })
         {
             controller.DisplayCommand.Execute(key);
-            views.AddRange(mainRegion.Views.Except(views));
             Console.WriteLine("Display {0}: {1} in the main region, {2} active", key,
                 string.Join(", ", mainRegion.Views.Select(name)), name(mainRegion.ActiveViews.Single()));
         }
