@@ -54,6 +54,7 @@ namespace com.galvenex.WelnoVan.Infrastructure.Tests
             var joins = EnumUtil.ExtractEnumList<SearchJoinType>(EnumDescriptionFields.LongName);
             Assert.Equal(new[] { "And", "Or" }, joins.Select(pair => pair.Value));
             Assert.Equal(SortFields.Level | SortFields.Cost, EnumUtil.GetEnumInstance<SortFields>("Level, Cost"));
+            Assert.Equal(SortFields.Name, EnumUtil.ExtractEnumList<SortFields>(EnumDescriptionFields.ShortName).Single(pair => pair.Value == "N").Key);
         }
 
         [Fact]

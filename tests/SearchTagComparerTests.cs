@@ -28,11 +28,13 @@ namespace com.galvenex.WelnoVan.Infrastructure.Tests
                 new XElement("tag", new XAttribute("type", "Keyword"), new XAttribute("value", "drow"), new XAttribute("name", "Drow")),
                 new XElement("tag", new XAttribute("type", "Keyword"), new XAttribute("value", "drow"), new XAttribute("name", "Dark Elf")),
                 new XElement("tag", new XAttribute("type", "Keyword"), new XAttribute("value", "elf")),
-                new XElement("tag", new XAttribute("type", "Ability"), new XAttribute("value", "drow"))
+                new XElement("tag", new XAttribute("type", "Ability"), new XAttribute("value", "drow")),
+                new XElement("tag", new XAttribute("type", "Ability")),
+                new XElement("tag", new XAttribute("type", "Ability"), new XAttribute("name", "Any"))
             };
 
             var distinct = elements.Distinct(new SearchTagTypeValueComparer()).ToList();
-            Assert.Equal(3, distinct.Count);
+            Assert.Equal(4, distinct.Count);
             Assert.Equal("Drow", (string)distinct[0].Attribute("name"));
         }
     }

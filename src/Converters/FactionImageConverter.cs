@@ -84,9 +84,10 @@ namespace com.galvenex.WelnoVan.Infrastructure.Converters
                 // Build the key
                 StringBuilder sb = new StringBuilder();
                 sb.Append(keyPrefix);
+                sb.Append(orientation.ToString());
 
-                // The key joins the faction names in list order, so the same factions in a
-                // different order build and cache a separate image.
+                // The key joins the orientation and the faction names in list order, so the same
+                // factions in a different order or orientation build and cache a separate image.
                 foreach (Factions faction in factions)
                     sb.Append(faction.ToString());
 

@@ -14,7 +14,7 @@ namespace com.galvenex.WelnoVan.Infrastructure.Models
         /// Zero with an empty field key; test for it by equality, since x &amp; None is always
         /// zero.
         /// </summary>
-        [EnumExtendedDescription("N", "", "None")]
+        [EnumExtendedDescription("NS", "", "None")]
         None = 0x00,
         [EnumExtendedDescription("Lvl", "Level", "Level")]
         Level = 0x01,

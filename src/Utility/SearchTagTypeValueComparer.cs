@@ -22,9 +22,9 @@ namespace com.galvenex.WelnoVan.Infrastructure.Utility
       public int GetHashCode(XElement obj)
         {
             XElement thisObj = obj;
-            // Both attributes must be present, since a missing one casts to null.
-            return ((string)thisObj.Attribute("type")).GetHashCode() + 
-                   ((string)thisObj.Attribute("value")).GetHashCode();
+            // A missing attribute casts to null and hashes as 0, as Equals accepts it.
+            return (((string)thisObj.Attribute("type"))?.GetHashCode() ?? 0) + 
+                   (((string)thisObj.Attribute("value"))?.GetHashCode() ?? 0);
         }
 
         #endregion Public Methods
