@@ -39,7 +39,7 @@ namespace com.galvenex.WelnoVan.Infrastructure.Converters
             BitmapImage value = null;
             if (item != null)
             {
-                Microsoft.Practices.EnterpriseLibrary.Caching.ICacheManager cacheManager = CacheFactory.GetCacheManager();
+                ICacheManager cacheManager = CacheFactory.GetCacheManager();
                 // The Unity container must already be stored in the cache under this key before
                 // any binding runs this converter.
                 IUnityContainer container = (IUnityContainer)cacheManager.GetData(CacheKeys.UNITY_CONTAINER);

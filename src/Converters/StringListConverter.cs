@@ -48,8 +48,7 @@ namespace com.galvenex.WelnoVan.Infrastructure.Converters
                     case OutputOrientation.Horizontal:
                         foreach (string item in list)
                         {
-                            string val = item as string;
-                            buff += val + " * ";
+                            buff += item + " * ";
                         }
                         // Every entry, including the last, added a trailing " * ", so the final
                         // three characters are cut. For ["A", "B"], buff is "A * B * " (8 chars)
@@ -64,8 +63,7 @@ namespace com.galvenex.WelnoVan.Infrastructure.Converters
                         StringBuilder builder = new StringBuilder();
                         foreach (string item in list)
                         {
-                            string val = item as string;
-                            builder.AppendLine(val);
+                            builder.AppendLine(item);
                         }
                         output = builder.ToString();
                         break;

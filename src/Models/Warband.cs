@@ -162,7 +162,6 @@ namespace com.galvenex.WelnoVan.Infrastructure.Models
             get
             {
                 //Need to enforce building limits now as well
-                IEnumerable<Figure> retVal = Enumerable.Empty<Figure>();
                 // A figure's building figures count only while its limit is 0 (no limit) or fewer
                 // entries depend on it than the limit. With a limit of 2 and two dependants, it is
                 // left out.

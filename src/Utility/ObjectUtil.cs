@@ -18,7 +18,7 @@ namespace com.galvenex.WelnoVan.Infrastructure.Utility {
                 // The stream is rewound so that deserializing starts at the first byte written.
                 ms.Position = 0;
 
-                objCopy = (T)formatter.Deserialize(ms);
+                objCopy = formatter.Deserialize(ms);
                 ms.Close();
             }
 

@@ -22,11 +22,9 @@ namespace com.galvenex.WelnoVan.Infrastructure.Utility
 
         public int GetHashCode(SearchTag obj)
         {
-            SearchTag thisTag = obj;
-
             // Sums the same three parts Equals compares, so DisplayName and Value must be
             // non-null.
-            return thisTag.Type.GetHashCode() + thisTag.DisplayName.GetHashCode() + thisTag.Value.GetHashCode();
+            return obj.Type.GetHashCode() + obj.DisplayName.GetHashCode() + obj.Value.GetHashCode();
         }
 
         #endregion Public Methods

@@ -18,8 +18,7 @@ namespace com.galvenex.WelnoVan.Infrastructure.Utility
 
         public int GetHashCode(SearchTag obj)
         {
-            SearchTag st = obj as SearchTag;
-            return st.Type.GetHashCode() + st.DisplayName.GetHashCode();
+            return obj.Type.GetHashCode() + obj.DisplayName.GetHashCode();
         }
     }
 }

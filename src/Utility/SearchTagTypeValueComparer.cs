@@ -21,10 +21,9 @@ namespace com.galvenex.WelnoVan.Infrastructure.Utility
 
       public int GetHashCode(XElement obj)
         {
-            XElement thisObj = obj;
             // A missing attribute casts to null and hashes as 0, as Equals accepts it.
-            return (((string)thisObj.Attribute("type"))?.GetHashCode() ?? 0) + 
-                   (((string)thisObj.Attribute("value"))?.GetHashCode() ?? 0);
+            return (((string)obj.Attribute("type"))?.GetHashCode() ?? 0) + 
+                   (((string)obj.Attribute("value"))?.GetHashCode() ?? 0);
         }
 
         #endregion Public Methods
