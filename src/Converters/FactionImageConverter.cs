@@ -142,7 +142,7 @@ namespace com.galvenex.WelnoVan.Infrastructure.Converters
                         imageDrawing.Rect =
                             new Rect(
                                 0, // X
-                                (FACTION_SYMBOL_WIDTH + FACTION_SYMBOL_X_OFFSET) * i, // Y
+                                (FACTION_SYMBOL_HEIGHT + FACTION_SYMBOL_Y_OFFSET) * i, // Y
                                 FACTION_SYMBOL_WIDTH, // Width
                                 FACTION_SYMBOL_HEIGHT // Height
                         );

@@ -165,16 +165,16 @@ namespace com.galvenex.WelnoVan.Infrastructure.Models
                 // A figure's building figures count only while its limit is 0 (no limit) or fewer
                 // entries depend on it than the limit. With a limit of 2 and two dependants, it is
                 // left out.
-                var warbaf = from wb in WarbandFigures
-                             where (wb.WarbandBuildingFigureLimit == 0) ||
-                                  (WarbandFigures.Where(wbInner=>wbInner.FiguresDependentOn.Contains(wb.Figure)).Count() < wb.WarbandBuildingFigureLimit)
-                             select wb.WarbandBuildingFigures;
+                var buildingFigureLists = from wb in WarbandFigures
+                                          where (wb.WarbandBuildingFigureLimit == 0) ||
+                                               (WarbandFigures.Where(wbInner=>wbInner.FiguresDependentOn.Contains(wb.Figure)).Count() < wb.WarbandBuildingFigureLimit)
+                                          select wb.WarbandBuildingFigures;
 
                 // Lazy: the result is re-evaluated on each enumeration and made distinct by
                 // Figure's default equality.
-                var distincty = warbaf.SelectMany(fig => fig).Distinct();
+                var distinctFigures = buildingFigureLists.SelectMany(figures => figures).Distinct();
                 
-                return distincty;
+                return distinctFigures;
             }
         }
 
